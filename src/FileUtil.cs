@@ -13,8 +13,8 @@ namespace VSMWinRT.Core
             // ReplaceExisting overwrites an earlier file of this name rather than failing or
             // picking a new name.
             var file = await folder.CreateFileAsync(fileName, CreationCollisionOption.ReplaceExisting);
-            var stream = await file.OpenAsync(FileAccessMode.ReadWrite);
-            var outputStream = stream.GetOutputStreamAt(0);
+            using var stream = await file.OpenAsync(FileAccessMode.ReadWrite);
+            using var outputStream = stream.GetOutputStreamAt(0);
             DataWriter dataWriter = new DataWriter(outputStream);
             dataWriter.WriteString(content);
             // StoreAsync moves the bytes buffered in the DataWriter into the output stream, so it
@@ -26,8 +26,8 @@ namespace VSMWinRT.Core
         public static async Task<String> ReadFileToString(StorageFolder folder, String fileName){
             var retval = String.Empty;
             var file = await folder.GetFileAsync(fileName);
-            var stream = await file.OpenAsync(FileAccessMode.Read);
-            var inputStream = stream.GetInputStreamAt(0);
+            using var stream = await file.OpenAsync(FileAccessMode.Read);
+            using var inputStream = stream.GetInputStreamAt(0);
             uint streamSize = (uint)stream.Size;
             DataReader dataReader = new DataReader(inputStream);
             // ReadString reads only data already loaded, so the whole file is loaded first, sized

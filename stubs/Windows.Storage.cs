@@ -14,18 +14,19 @@ namespace Windows.Storage
     }
     public class StorageFile(string path, FileMode mode)
     {
-        public Task<Streams.RandomAccessStream> OpenAsync(FileAccessMode access) => Task.FromResult(new Streams.RandomAccessStream(new FileStream(path, mode, (FileAccess)access, FileShare.ReadWrite)));
+        public Task<Streams.RandomAccessStream> OpenAsync(FileAccessMode access) => Task.FromResult(new Streams.RandomAccessStream(new FileStream(path, mode, (FileAccess)access, FileShare.None)));
     }
 }
 
 namespace Windows.Storage.Streams
 {
-    public record RandomAccessStream(Stream Stream)
+    public record RandomAccessStream(Stream Stream) : System.IDisposable
     {
         public ulong Size => (ulong)Stream.Length;
         public RandomAccessStream GetOutputStreamAt(ulong position) => GetInputStreamAt(position);
         public RandomAccessStream GetInputStreamAt(ulong position) { Stream.Position = (long)position; return this; }
         public async Task<bool> FlushAsync() { await Stream.FlushAsync(); return true; }
+        public void Dispose() => Stream.Dispose();
     }
     public class DataWriter(RandomAccessStream output)
     {

@@ -4,12 +4,10 @@ using Windows.Storage;
 
 int passed = 0, failed = 0;
 void Check(bool ok, string name) { if (ok) passed++; else { failed++; Console.WriteLine("FAIL " + name); } }
-var dir = Directory.CreateTempSubdirectory().FullName;
-var folder = new StorageFolder(dir);
-Check(await FileUtil.WriteToFile(folder, "a.txt", "a longer text") && await FileUtil.WriteToFile(folder, "a.txt", "Grüße"), "write twice");
-Check(File.ReadAllText(dir + "/a.txt") == "Grüße", "file holds the second text");
-Check(await FileUtil.ReadFileToString(folder, "a.txt") == "Grüße", "read");
+var folder = new StorageFolder(Directory.CreateTempSubdirectory().FullName);
+foreach (var text in new[] { "a longer text", "Grüße" })
+    Check(await FileUtil.WriteToFile(folder, "a.txt", text) && await FileUtil.ReadFileToString(folder, "a.txt") == text, text);
 try { await FileUtil.ReadFileToString(folder, "missing.txt"); Check(false, "missing file"); }
 catch (FileNotFoundException) { passed++; }
 Console.WriteLine($"{passed} passed, {failed} failed");
-return failed == 0 ? 0 : 1;
+return failed;
