@@ -10,4 +10,4 @@ foreach (var text in new[] { "a longer text", "Grüße" })
 try { await FileUtil.ReadFileToString(folder, "missing.txt"); Check(false, "missing file"); }
 catch (FileNotFoundException) { passed++; }
 Console.WriteLine($"{passed} passed, {failed} failed");
-return failed;
+return failed == 0 ? 0 : 1;
